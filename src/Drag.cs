@@ -512,6 +512,7 @@ public class Drag : MonoBehaviour
                             }
                             if (transform.name == "bowl3_front")
                             {
+                                GameObject.Find("click_sound").GetComponent<AudioSource>().Play();
                                 GameObject.Find("indication_1").GetComponent<MeshRenderer>().enabled = false;
                                 
                                 transform.GetComponent<Renderer>().sortingOrder = 7;
@@ -777,8 +778,8 @@ public class Drag : MonoBehaviour
 
         }
        
-        // In scene 5, the release handling covers only piece "1". It drops back to sorting order 5
-        // and resumes its animation.
+        // In scene 5, each of the pieces "1" to "5" drops back to sorting order 5 and resumes its
+        // animation.
         if (Application.loadedLevel == 5)
         {
             if (transform.name == "1")
@@ -786,6 +787,30 @@ public class Drag : MonoBehaviour
                 transform.GetComponent<Renderer>().sortingOrder = 5;
                 iTween.Resume(GameObject.Find("1"));
                 GameObject.Find("1").transform.localScale = new Vector2(1f, 1f);
+            }
+            if (transform.name == "2")
+            {
+                transform.GetComponent<Renderer>().sortingOrder = 5;
+                iTween.Resume(GameObject.Find("2"));
+                GameObject.Find("2").transform.localScale = new Vector2(1f, 1f);
+            }
+            if (transform.name == "3")
+            {
+                transform.GetComponent<Renderer>().sortingOrder = 5;
+                iTween.Resume(GameObject.Find("3"));
+                GameObject.Find("3").transform.localScale = new Vector2(1f, 1f);
+            }
+            if (transform.name == "4")
+            {
+                transform.GetComponent<Renderer>().sortingOrder = 5;
+                iTween.Resume(GameObject.Find("4"));
+                GameObject.Find("4").transform.localScale = new Vector2(1f, 1f);
+            }
+            if (transform.name == "5")
+            {
+                transform.GetComponent<Renderer>().sortingOrder = 5;
+                iTween.Resume(GameObject.Find("5"));
+                GameObject.Find("5").transform.localScale = new Vector2(1f, 1f);
             }
         }
 

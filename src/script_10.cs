@@ -100,13 +100,13 @@ public class script_10 : MonoBehaviour {
 		}
 		else if(next_counter == 3)
 		{
-			// LoadLevel does not end this method, so the counter is reset to 1 and then
-			// incremented to 2 below.
+			// LoadLevel does not end this method, so the counter is set to 0 and then
+			// incremented to 1 below, restarting the cycle.
 			Application.LoadLevel(1);
-			next_counter = 1;
+			next_counter = 0;
 		}
 		// Count runs 1, 2, 3: the first two presses load scene 9, the third loads scene 1, and
-		// later presses go to scene 9 again.
+		// the cycle then starts again.
 		next_counter += 1;
 	}
 

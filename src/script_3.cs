@@ -190,18 +190,17 @@ public class script_3 : MonoBehaviour {
 	void button_ () {
 		
 		GameObject.Find("indication_3").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("un_button").GetComponent<tk2dButton>().enabled = false;
 		
 		StartCoroutine (button_action());
 	}
 	
 	/// <summary>
-	/// The 0.3 second delay leaves the button enabled, so quick repeated taps can each start this
-	/// coroutine.
+	/// The button is already disabled by button_, so a quick second tap cannot start this coroutine
+	/// again.
 	/// </summary>
 	IEnumerator button_action () {
 		yield return new WaitForSeconds(0.3f);
-		
-		GameObject.Find("un_button").GetComponent<tk2dButton>().enabled = false;
 		
 		GameObject.Find("un_button").GetComponent<MeshRenderer>().enabled = false;
 		GameObject.Find("P_button").GetComponent<MeshRenderer>().enabled = true;
