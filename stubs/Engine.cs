@@ -144,7 +144,8 @@ namespace UnityEngine
 			catch (Exception e)
 			{
 				r.done = true;
-				Report(e, r.owner, r.name ?? r.body.GetType().Name);
+				// An unnamed routine's class is called <method>d__N by the compiler.
+				Report(e, r.owner, r.name ?? r.body.GetType().Name.Split('<', '>')[1]);
 			}
 		}
 
