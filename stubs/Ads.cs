@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 namespace GoogleMobileAds.Api
 {
-	public enum AdPosition { Top, Bottom }
+	public enum AdPosition { Bottom }
 
 	public sealed class AdSize
 	{

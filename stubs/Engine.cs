@@ -15,7 +15,7 @@ namespace UnityEngine
 	public static class Engine
 	{
 		public const float deltaTime = 1f / 30;
-		public static double time;
+		internal static double time;
 		public static readonly List<GameObject> objects = new List<GameObject>();
 
 		/// <summary>Host: makes a blank object for a name the level lacks.</summary>

@@ -149,10 +149,6 @@ namespace UnityEngine
 		/// <summary>Kept as set, not wrapped into 0..360, so a tween toward -1500 keeps turning.</summary>
 		public Vector3 eulerAngles;
 
-		// No parents here, so local and world values are the same.
-		public Vector3 localPosition { get { return position; } set { position = value; } }
-		public Vector3 localEulerAngles { get { return eulerAngles; } set { eulerAngles = value; } }
-
 		public void Rotate(Vector3 angles)
 		{
 			eulerAngles = eulerAngles + angles;

@@ -74,22 +74,15 @@ public class RuleTests
 	{
 		Play.Start(8);
 		color_manager.setcolor("3");
-		foreach (int next in new[] { 8, 8, 9, 8, 8, 9 })
-		{
-			Application.LoadLevel(8);
-			Host.Wait(0.1f);
-			Play.Find("scene_9").SendMessage("next");
-			Host.Wait(0.1f);
-			Assert.Equal(next, Play.Level);
-		}
-		foreach (int next in new[] { 9, 9, 1, 9, 9, 1 })
-		{
-			Application.LoadLevel(9);
-			Host.Wait(0.1f);
-			Play.Find("scene_10").SendMessage("next");
-			Host.Wait(0.1f);
-			Assert.Equal(next, Play.Level);
-		}
+		foreach (var (level, scene, cycle) in new[] { (8, "scene_9", new[] { 8, 8, 9, 8, 8, 9 }), (9, "scene_10", new[] { 9, 9, 1, 9, 9, 1 }) })
+			foreach (int next in cycle)
+			{
+				Application.LoadLevel(level);
+				Host.Wait(0.1f);
+				Play.Find(scene).SendMessage("next");
+				Host.Wait(0.1f);
+				Assert.Equal(next, Play.Level);
+			}
 	}
 
 	[Fact]
