@@ -70,9 +70,10 @@ namespace UnityEngine
 			up = !held && wasHeld;
 			wasHeld = held;
 			if (down)
+			{
 				pressed = over;
-			if (down)
 				Mouse("OnMouseDown");
+			}
 			else if (held)
 				Mouse("OnMouseDrag");
 			if (up)

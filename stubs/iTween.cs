@@ -34,9 +34,8 @@ public class iTween : MonoBehaviour
 
 	public static void Stop(GameObject target)
 	{
-		foreach (Component c in target.components.ToArray())
-			if (c is iTween)
-				Destroy(c);
+		foreach (iTween tween in target.GetComponents<iTween>())
+			Destroy(tween);
 	}
 
 	public static void Pause(GameObject target) { SetPaused(target, true); }
@@ -44,16 +43,15 @@ public class iTween : MonoBehaviour
 
 	static void SetPaused(GameObject target, bool paused)
 	{
-		foreach (Component c in target.components)
-			if (c is iTween tween)
-				tween.paused = paused;
+		foreach (iTween tween in target.GetComponents<iTween>())
+			tween.paused = paused;
 	}
 
 	/// <summary>A new tween of the same kind replaces the one that runs.</summary>
 	static void Launch(GameObject target, string kind, Hashtable args)
 	{
-		foreach (Component c in target.components.ToArray())
-			if (c is iTween old && old.kind == kind)
+		foreach (iTween old in target.GetComponents<iTween>())
+			if (old.kind == kind)
 				Destroy(old);
 		iTween tween = target.AddComponent<iTween>();
 		tween.kind = kind;
