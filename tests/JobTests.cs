@@ -5,7 +5,7 @@ using Xunit;
 /// <summary>One short test a job of ../shared/DESIGN.md, each played from its level's start.</summary>
 public class JobTests
 {
-	const string store = "OpenURL https://play.google.com/store/apps/details?id=com.lorrafen.makeup.kit.factory";
+	const string store = "OpenURL https://play.google.com/store/apps/details?id=";
 
 	[Fact]
 	public void Job01_Title_animates_in_and_its_buttons_play_and_rate()
