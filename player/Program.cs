@@ -3,7 +3,7 @@ using System.Globalization;
 
 /// <summary>
 /// dotnet run --project player [-- LEVEL]: loads LEVEL (default 0), then reads one command a line
-/// until the end of input: tap NAME, drag NAME ONTO, wait SECONDS, show NAME.
+/// until the end of input: tap NAME, drag NAME ONTO, wait SECONDS, show NAME, load LEVEL.
 /// </summary>
 static class Program
 {
@@ -25,8 +25,10 @@ static class Program
 				Host.Wait(float.Parse(word[1], CultureInfo.InvariantCulture));
 			else if (word[0] == "show" && word.Length == 2)
 				Console.WriteLine(Host.Show(word[1]));
+			else if (word[0] == "load" && word.Length == 2)
+				UnityEngine.Application.LoadLevel(int.Parse(word[1], CultureInfo.InvariantCulture));
 			else
-				Console.WriteLine("commands: tap NAME | drag NAME ONTO | wait SECONDS | show NAME");
+				Console.WriteLine("commands: tap NAME | drag NAME ONTO | wait SECONDS | show NAME | load LEVEL");
 		}
 	}
 }
