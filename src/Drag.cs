@@ -782,35 +782,11 @@ public class Drag : MonoBehaviour
         // animation.
         if (Application.loadedLevel == 5)
         {
-            if (transform.name == "1")
+            if (transform.name == "1" || transform.name == "2" || transform.name == "3" || transform.name == "4" || transform.name == "5")
             {
                 transform.GetComponent<Renderer>().sortingOrder = 5;
-                iTween.Resume(GameObject.Find("1"));
-                GameObject.Find("1").transform.localScale = new Vector2(1f, 1f);
-            }
-            if (transform.name == "2")
-            {
-                transform.GetComponent<Renderer>().sortingOrder = 5;
-                iTween.Resume(GameObject.Find("2"));
-                GameObject.Find("2").transform.localScale = new Vector2(1f, 1f);
-            }
-            if (transform.name == "3")
-            {
-                transform.GetComponent<Renderer>().sortingOrder = 5;
-                iTween.Resume(GameObject.Find("3"));
-                GameObject.Find("3").transform.localScale = new Vector2(1f, 1f);
-            }
-            if (transform.name == "4")
-            {
-                transform.GetComponent<Renderer>().sortingOrder = 5;
-                iTween.Resume(GameObject.Find("4"));
-                GameObject.Find("4").transform.localScale = new Vector2(1f, 1f);
-            }
-            if (transform.name == "5")
-            {
-                transform.GetComponent<Renderer>().sortingOrder = 5;
-                iTween.Resume(GameObject.Find("5"));
-                GameObject.Find("5").transform.localScale = new Vector2(1f, 1f);
+                iTween.Resume(GameObject.Find(transform.name));
+                GameObject.Find(transform.name).transform.localScale = new Vector2(1f, 1f);
             }
         }
 
