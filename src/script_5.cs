@@ -815,7 +815,7 @@ public class script_5 : MonoBehaviour {
 					yield return new WaitForSeconds (0.5f) ;
 					iTween.MoveTo (GameObject.Find("eyebox_2"),iTween.Hash("x",10.5f,"time",0.5f,"easetype", iTween.EaseType.linear));
 					yield return new WaitForSeconds (1f) ;
-					iTween.MoveTo (GameObject.Find("eyebox_3"),iTween.Hash("x",4.8f,"time",0.5f,"easetype", iTween.EaseType.linear));
+					iTween.MoveTo (GameObject.Find("eyebox_3"),iTween.Hash("x",4.87f,"time",0.5f,"easetype", iTween.EaseType.linear));
 					yield return new WaitForSeconds (1f) ;
 					iTween.MoveTo (GameObject.Find ("tk2dCamera"),iTween.Hash("x", -4.66f, "time",1f ,"easetype", iTween.EaseType.linear));
 					yield return new WaitForSeconds (3f) ;
@@ -839,7 +839,7 @@ public class script_5 : MonoBehaviour {
 					yield return new WaitForSeconds (0.5f) ;
 					iTween.MoveTo (GameObject.Find("eyebox_2"),iTween.Hash("x",10.5f,"time",0.5f,"easetype", iTween.EaseType.linear));
 					yield return new WaitForSeconds (1f) ;
-					iTween.MoveTo (GameObject.Find("eyebox_3"),iTween.Hash("x",4.8f,"time",0.5f,"easetype", iTween.EaseType.linear));
+					iTween.MoveTo (GameObject.Find("eyebox_3"),iTween.Hash("x",4.87f,"time",0.5f,"easetype", iTween.EaseType.linear));
 					yield return new WaitForSeconds (1f) ;
 					iTween.MoveTo (GameObject.Find ("tk2dCamera"),iTween.Hash("x", -4.66f, "time",1f ,"easetype", iTween.EaseType.linear));
 					yield return new WaitForSeconds (3f) ;
@@ -863,7 +863,7 @@ public class script_5 : MonoBehaviour {
 					yield return new WaitForSeconds (0.5f) ;
 					iTween.MoveTo (GameObject.Find("eyebox_2"),iTween.Hash("x",10.5f,"time",0.5f,"easetype", iTween.EaseType.linear));
 					yield return new WaitForSeconds (1f) ;
-					iTween.MoveTo (GameObject.Find("eyebox_3"),iTween.Hash("x",4.8f,"time",0.5f,"easetype", iTween.EaseType.linear));
+					iTween.MoveTo (GameObject.Find("eyebox_3"),iTween.Hash("x",4.87f,"time",0.5f,"easetype", iTween.EaseType.linear));
 					yield return new WaitForSeconds (1f) ;
 					iTween.MoveTo (GameObject.Find ("tk2dCamera"),iTween.Hash("x", -4.66f, "time",1f ,"easetype", iTween.EaseType.linear));
 					yield return new WaitForSeconds (3f) ;

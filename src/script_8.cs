@@ -294,10 +294,9 @@ public class script_8 : MonoBehaviour
 	{
 		GameObject.Find("cocos").GetComponent<MeshRenderer>().enabled = false;
 		GameObject.Find("cocos").GetComponent<tk2dButton>().enabled = false;
-		// Adding ScaleBtnEffect and destroying it straight away removes only this new instance.
-		// Any effect added earlier by the pour routine keeps its own component, which is why the
-		// tween is stopped and the scale reset next.
-		UnityEngine.Object.Destroy(GameObject.Find("cocos").AddComponent<ScaleBtnEffect>());
+		// The pulse effect added by the pour routine is removed; its tween is stopped and the
+		// scale reset next.
+		UnityEngine.Object.Destroy(GameObject.Find("cocos").GetComponent<ScaleBtnEffect>());
 		// Stopping the tweens and forcing the scale to 1 leaves the hidden button at its rest size
 		// instead of partway through a pulse.
 		iTween.Stop(GameObject.Find("cocos"));
