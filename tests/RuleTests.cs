@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>The rules that the jobs rest on: step order, drops, counters, hit boxes, ads.</summary>
+/// <summary>The rules the levels rest on: step order, drops, counters, hit boxes, ads.</summary>
 public class RuleTests
 {
 	[Fact]

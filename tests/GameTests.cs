@@ -2,13 +2,13 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-/// <summary>One short test a job of ../shared/DESIGN.md, each played from its level's start.</summary>
-public class JobTests
+/// <summary>One short play of each part of the game, each from its level's start.</summary>
+public class GameTests
 {
 	const string store = "OpenURL https://play.google.com/store/apps/details?id=";
 
 	[Fact]
-	public void Job01_Title_animates_in_and_its_buttons_play_and_rate()
+	public void Title_animates_in_and_its_buttons_play_and_rate()
 	{
 		Play.Start(0);
 		Host.Wait(2.5f);
@@ -23,7 +23,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job02_Ads_are_set_up_on_first_start_and_shown_on_call()
+	public void Ads_are_set_up_on_first_start_and_shown_on_call()
 	{
 		Play.Start(0);
 		Play.Find("ads").GetComponent<AdsScript>().AdmobBanner = "banner-id";
@@ -44,7 +44,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job03_Loading_shows_an_interstitial_slides_the_dots_and_goes_on()
+	public void Loading_shows_an_interstitial_slides_the_dots_and_goes_on()
 	{
 		Play.Start(1);
 		Host.Wait(1.6f);
@@ -58,7 +58,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job04_Powder_bowls_pour_in_order_then_liquid_and_mixing()
+	public void Powder_bowls_pour_in_order_then_liquid_and_mixing()
 	{
 		Play.Start(2);
 		Host.Wait(1.2f);
@@ -82,7 +82,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job05_Liquid_wheel_fills_and_wheel2_drains()
+	public void Liquid_wheel_fills_and_wheel2_drains()
 	{
 		Play.Start(3);
 		Host.Wait(0.5f);
@@ -97,7 +97,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job06_Colour_menu_swaps_in_the_mixing_choice_and_opens_each_level()
+	public void Colour_menu_swaps_in_the_mixing_choice_and_opens_each_level()
 	{
 		Play.Start(15);
 		Host.Wait(1.6f);
@@ -147,7 +147,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job07_Single_colours_fill_four_eyeboxes()
+	public void Single_colours_fill_four_eyeboxes()
 	{
 		Play.Start(4);
 		EyeboxRounds(new[] { "btn1" }, new[] { "btn2" }, new[] { "btn5" }, new[] { "btn6" });
@@ -160,7 +160,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job08_RGB_pairs_mix_into_four_eyeboxes()
+	public void RGB_pairs_mix_into_four_eyeboxes()
 	{
 		Play.Start(13);
 		EyeboxRounds(new[] { "btn1", "btn2" }, new[] { "btn2", "btn3" }, new[] { "btn1", "btn3" }, new[] { "btn3", "btn1" });
@@ -173,7 +173,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job09_CMY_pairs_mix_into_four_eyeboxes()
+	public void CMY_pairs_mix_into_four_eyeboxes()
 	{
 		Play.Start(14);
 		EyeboxRounds(new[] { "btn4", "btn5" }, new[] { "btn5", "btn6" }, new[] { "btn4", "btn6" }, new[] { "btn6", "btn4" });
@@ -185,7 +185,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job10_Pieces_snap_into_place_then_next_brings_the_banner_back()
+	public void Pieces_snap_into_place_then_next_brings_the_banner_back()
 	{
 		Play.Start(5);
 		Host.Wait(4.5f);
@@ -203,7 +203,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job11_Stencil_spray_fades_in_three_layers()
+	public void Stencil_spray_fades_in_three_layers()
 	{
 		Play.Start(6);
 		// The base colour is the one picked in an eyebox level.
@@ -227,7 +227,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job12_Lipstick_colour_pour_topping_and_steam()
+	public void Lipstick_colour_pour_topping_and_steam()
 	{
 		Play.Start(7);
 		Host.Wait(5.5f);
@@ -260,7 +260,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job13_Mould_fills_the_chosen_column_and_plays_three_times()
+	public void Mould_fills_the_chosen_column_and_plays_three_times()
 	{
 		Play.Start(8);
 		color_manager.setcolor("3");
@@ -288,7 +288,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job14_Lipstick_flips_into_its_holder_and_is_capped()
+	public void Lipstick_flips_into_its_holder_and_is_capped()
 	{
 		Play.Start(9);
 		color_manager.setcolor("3");
@@ -314,7 +314,7 @@ public class JobTests
 	static readonly string[] spots = { "hert1", "hert2", "hert3", "hert4", "blushees1", "blushees2", "blussh3" };
 
 	[Fact]
-	public void Job15_Decoration_places_all_seven_then_home_and_replay()
+	public void Decoration_places_all_seven_then_home_and_replay()
 	{
 		Play.Start(10);
 		color_manager.setcolor("3");
@@ -337,7 +337,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job16_Compacts_fill_in_turn_while_the_camera_pans()
+	public void Compacts_fill_in_turn_while_the_camera_pans()
 	{
 		Play.Start(12);
 		Host.Wait(1);
@@ -366,7 +366,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job17_Pipes_light_as_their_checkpoints_are_marked()
+	public void Pipes_light_as_their_checkpoints_are_marked()
 	{
 		Play.Start(11);
 		Host.Wait(0.1f);
@@ -384,7 +384,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job18_Idle_effects_animate_their_object()
+	public void Idle_effects_animate_their_object()
 	{
 		Play.Start(0);
 		GameObject scale = Play.Find("scale"), play = Play.Find("play_tween"), arrow = Play.Find("arrow"), spin = Play.Find("spin");
@@ -406,7 +406,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job19_Dragging_lifts_snaps_back_off_target_and_locks_on_it()
+	public void Dragging_lifts_snaps_back_off_target_and_locks_on_it()
 	{
 		Play.Start(2);
 		Host.Wait(1.2f);
