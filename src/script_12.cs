@@ -155,7 +155,6 @@ public class script_12 : MonoBehaviour
 		GameObject.Find("btn2").GetComponent<tk2dButton>().enabled = true;
 		GameObject.Find("btn3").GetComponent<tk2dButton>().enabled = true;
 		GameObject.Find("btn4").GetComponent<tk2dButton>().enabled = true;
-		yield break;
 	}
 
 	/// <summary>
@@ -169,19 +168,19 @@ public class script_12 : MonoBehaviour
 		GameObject.Find("btn4").GetComponent<tk2dButton>().enabled = false;
 		// The increment must come before the branch below, so the first pick stores into compact 1
 		// and the second into compact 2.
-		this.single_counter++;
+		single_counter++;
 		// The base layer named here is what button_action fades in and wheel2_button_action
 		// drains. The compact sprite stored below is what button_action2 fades in.
 		color_manager.setbasecolor("blushonlayer1");
-		if (this.single_counter == 1)
+		if (single_counter == 1)
 		{
 			color_manager.setblushon1color("1_blushon1");
 		}
-		else if (this.single_counter == 2)
+		else if (single_counter == 2)
 		{
 			color_manager.setblushon2color("2_blushon1");
 		}
-		else if (this.single_counter == 3)
+		else if (single_counter == 3)
 		{
 			color_manager.setblushon3color("3_blushon1");
 		}
@@ -202,7 +201,6 @@ public class script_12 : MonoBehaviour
 		yield return new WaitForSeconds(1f);
 		GameObject.Find("un_button").GetComponent<tk2dButton>().enabled = true;
 		GameObject.Find("indication_3").GetComponent<MeshRenderer>().enabled = true;
-		yield break;
 	}
 
 	/// <summary>
@@ -210,21 +208,21 @@ public class script_12 : MonoBehaviour
 	/// </summary>
 	private void btn2()
 	{
-		this.single_counter++;
+		single_counter++;
 		GameObject.Find("btn1").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("btn2").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("btn3").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("btn4").GetComponent<tk2dButton>().enabled = false;
 		color_manager.setbasecolor("blushonlayer2");
-		if (this.single_counter == 1)
+		if (single_counter == 1)
 		{
 			color_manager.setblushon1color("1_blushon2");
 		}
-		else if (this.single_counter == 2)
+		else if (single_counter == 2)
 		{
 			color_manager.setblushon2color("2_blushon2");
 		}
-		else if (this.single_counter == 3)
+		else if (single_counter == 3)
 		{
 			color_manager.setblushon3color("3_blushon2");
 		}
@@ -241,7 +239,6 @@ public class script_12 : MonoBehaviour
 		yield return new WaitForSeconds(1f);
 		GameObject.Find("un_button").GetComponent<tk2dButton>().enabled = true;
 		GameObject.Find("indication_3").GetComponent<MeshRenderer>().enabled = true;
-		yield break;
 	}
 
 	/// <summary>
@@ -249,21 +246,21 @@ public class script_12 : MonoBehaviour
 	/// </summary>
 	private void btn3()
 	{
-		this.single_counter++;
+		single_counter++;
 		GameObject.Find("btn1").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("btn2").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("btn3").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("btn4").GetComponent<tk2dButton>().enabled = false;
 		color_manager.setbasecolor("blushonlayer3");
-		if (this.single_counter == 1)
+		if (single_counter == 1)
 		{
 			color_manager.setblushon1color("1_blushon3");
 		}
-		else if (this.single_counter == 2)
+		else if (single_counter == 2)
 		{
 			color_manager.setblushon2color("2_blushon3");
 		}
-		else if (this.single_counter == 3)
+		else if (single_counter == 3)
 		{
 			color_manager.setblushon3color("3_blushon3");
 		}
@@ -280,7 +277,6 @@ public class script_12 : MonoBehaviour
 		yield return new WaitForSeconds(1f);
 		GameObject.Find("un_button").GetComponent<tk2dButton>().enabled = true;
 		GameObject.Find("indication_3").GetComponent<MeshRenderer>().enabled = true;
-		yield break;
 	}
 
 	/// <summary>
@@ -288,21 +284,21 @@ public class script_12 : MonoBehaviour
 	/// </summary>
 	private void btn4()
 	{
-		this.single_counter++;
+		single_counter++;
 		GameObject.Find("btn1").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("btn2").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("btn3").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("btn4").GetComponent<tk2dButton>().enabled = false;
 		color_manager.setbasecolor("blushonlayer4");
-		if (this.single_counter == 1)
+		if (single_counter == 1)
 		{
 			color_manager.setblushon1color("1_blushon4");
 		}
-		else if (this.single_counter == 2)
+		else if (single_counter == 2)
 		{
 			color_manager.setblushon2color("2_blushon4");
 		}
-		else if (this.single_counter == 3)
+		else if (single_counter == 3)
 		{
 			color_manager.setblushon3color("3_blushon4");
 		}
@@ -319,7 +315,6 @@ public class script_12 : MonoBehaviour
 		yield return new WaitForSeconds(1f);
 		GameObject.Find("un_button").GetComponent<tk2dButton>().enabled = true;
 		GameObject.Find("indication_3").GetComponent<MeshRenderer>().enabled = true;
-		yield break;
 	}
 
 	/// <summary>
@@ -330,7 +325,7 @@ public class script_12 : MonoBehaviour
 	{
 		GameObject.Find("un_button").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("indication_3").GetComponent<MeshRenderer>().enabled = false;
-		base.StartCoroutine("flip_layer");
+		StartCoroutine("flip_layer");
 		StartCoroutine(button_action());
 		GameObject.Find("mixer_sound").GetComponent<AudioSource>().Play();
 	}
@@ -363,7 +358,6 @@ public class script_12 : MonoBehaviour
 			yield return new WaitForSeconds(0.7f);
 			GameObject.Find("wheel2").GetComponent<tk2dButton>().enabled = true;
 		}
-		yield break;
 	}
 
 	/// <summary>
@@ -376,8 +370,7 @@ public class script_12 : MonoBehaviour
 		GameObject.Find("layer").transform.localScale = new Vector2(-1f, 1f);
 		yield return new WaitForSeconds(0.1f);
 		GameObject.Find("layer").transform.localScale = new Vector2(1f, 1f);
-		base.StartCoroutine("flip_layer");
-		yield break;
+		StartCoroutine("flip_layer");
 	}
 
 	/// <summary>
@@ -443,7 +436,6 @@ public class script_12 : MonoBehaviour
 		GameObject.Find("indication_4").GetComponent<MeshRenderer>().enabled = true;
 		yield return new WaitForSeconds(0.3f);
 		GameObject.Find("un_button2").GetComponent<tk2dButton>().enabled = true;
-		yield break;
 	}
 
 	/// <summary>
@@ -485,7 +477,7 @@ public class script_12 : MonoBehaviour
 		yield return new WaitForSeconds(0.1f);
 		// The outer branch picks which stored sprite name to use (blushon1/2/3). The inner branch
 		// only chooses which particle effect to play.
-		if (this.single_counter == 1)
+		if (single_counter == 1)
 		{
 			if (color_manager.getbasecolor() == "blushonlayer1")
 			{
@@ -683,7 +675,7 @@ public class script_12 : MonoBehaviour
 				}
 			}
 		}
-		else if (this.single_counter == 2)
+		else if (single_counter == 2)
 		{
 			if (color_manager.getbasecolor() == "blushonlayer1")
 			{
@@ -875,7 +867,7 @@ public class script_12 : MonoBehaviour
 				}
 			}
 		}
-		else if (this.single_counter == 3)
+		else if (single_counter == 3)
 		{
 			// Third round: there is no next compact, so after "3" moves out the camera stays and
 			// the celebration runs instead of re-enabling the wheel.
@@ -984,7 +976,6 @@ public class script_12 : MonoBehaviour
 				}
 			}
 		}
-		yield break;
 	}
 
 	/// <summary>
@@ -1002,7 +993,6 @@ public class script_12 : MonoBehaviour
 		yield return new WaitForSeconds(0.3f);
 		GameObject.Find("next").GetComponent<tk2dButton>().enabled = true;
 		yield return new WaitForSeconds(0.3f);
-		yield break;
 	}
 
 	/// <summary>

@@ -8,10 +8,6 @@ using System.Collections;
 /// </summary>
 public class script_5_1 : MonoBehaviour {
 
-	public script_5_1 ()
-	{
-	}
-
 	/// <summary>
 	/// Starts at 0 and goes up by one on each completed pair of picks, so it is 1 to 4 while a
 	/// round runs. Every branch that reads it checks only the values 1 to 4.

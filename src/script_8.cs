@@ -10,10 +10,6 @@ using UnityEngine;
 /// </summary>
 public class script_8 : MonoBehaviour
 {
-	public script_8()
-	{
-	}
-
 	/// <summary>
 	/// Puts the scene into its start state before any input is possible: layers empty, every button
 	/// disabled, pressed-button art and the second hint hidden. The layers have to start collapsed
@@ -44,7 +40,7 @@ public class script_8 : MonoBehaviour
 		GameObject.Find("P_button").GetComponent<MeshRenderer>().enabled = false;
 		GameObject.Find("indication_2").GetComponent<MeshRenderer>().enabled = false;
 		GameObject.Find("next").GetComponent<tk2dButton>().enabled = false;
-		base.StartCoroutine(this.main());
+		StartCoroutine(main());
 	}
 
 	/// <summary>
@@ -83,7 +79,6 @@ public class script_8 : MonoBehaviour
 		GameObject.Find("4").GetComponent<tk2dButton>().enabled = true;
 		GameObject.Find("5").GetComponent<tk2dButton>().enabled = true;
 		GameObject.Find("6").GetComponent<tk2dButton>().enabled = true;
-		yield break;
 	}
 
 	/// <summary>
@@ -102,7 +97,7 @@ public class script_8 : MonoBehaviour
 		GameObject.Find("4").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("5").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("6").GetComponent<tk2dButton>().enabled = false;
-		base.StartCoroutine(this.color1_action());
+		StartCoroutine(color1_action());
 	}
 
 	/// <summary>
@@ -128,7 +123,6 @@ public class script_8 : MonoBehaviour
 		// is not given a second Drag here.
 		GameObject.Find("c1").AddComponent<ScaleBtnEffect>();
 		GameObject.Find("c1").AddComponent<Drag>();
-		yield break;
 	}
 
 	private void color_2()
@@ -140,7 +134,7 @@ public class script_8 : MonoBehaviour
 		GameObject.Find("4").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("5").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("6").GetComponent<tk2dButton>().enabled = false;
-		base.StartCoroutine(this.color2_action());
+		StartCoroutine(color2_action());
 	}
 
 	private IEnumerator color2_action()
@@ -159,7 +153,6 @@ public class script_8 : MonoBehaviour
 		yield return new WaitForSeconds(1f);
 		GameObject.Find("c2").AddComponent<ScaleBtnEffect>();
 		GameObject.Find("c2").AddComponent<Drag>();
-		yield break;
 	}
 
 	private void color_3()
@@ -171,7 +164,7 @@ public class script_8 : MonoBehaviour
 		GameObject.Find("4").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("5").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("6").GetComponent<tk2dButton>().enabled = false;
-		base.StartCoroutine(this.color3_action());
+		StartCoroutine(color3_action());
 	}
 
 	private IEnumerator color3_action()
@@ -190,7 +183,6 @@ public class script_8 : MonoBehaviour
 		yield return new WaitForSeconds(1f);
 		GameObject.Find("c3").AddComponent<ScaleBtnEffect>();
 		GameObject.Find("c3").AddComponent<Drag>();
-		yield break;
 	}
 
 	private void color_4()
@@ -202,7 +194,7 @@ public class script_8 : MonoBehaviour
 		GameObject.Find("4").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("5").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("6").GetComponent<tk2dButton>().enabled = false;
-		base.StartCoroutine(this.color4_action());
+		StartCoroutine(color4_action());
 	}
 
 	private IEnumerator color4_action()
@@ -221,7 +213,6 @@ public class script_8 : MonoBehaviour
 		yield return new WaitForSeconds(1f);
 		GameObject.Find("c4").AddComponent<ScaleBtnEffect>();
 		GameObject.Find("c4").AddComponent<Drag>();
-		yield break;
 	}
 
 	private void color_5()
@@ -233,7 +224,7 @@ public class script_8 : MonoBehaviour
 		GameObject.Find("4").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("5").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("6").GetComponent<tk2dButton>().enabled = false;
-		base.StartCoroutine(this.color5_action());
+		StartCoroutine(color5_action());
 	}
 
 	private IEnumerator color5_action()
@@ -252,7 +243,6 @@ public class script_8 : MonoBehaviour
 		yield return new WaitForSeconds(1f);
 		GameObject.Find("c5").AddComponent<ScaleBtnEffect>();
 		GameObject.Find("c5").AddComponent<Drag>();
-		yield break;
 	}
 
 	private void color_6()
@@ -264,7 +254,7 @@ public class script_8 : MonoBehaviour
 		GameObject.Find("4").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("5").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("6").GetComponent<tk2dButton>().enabled = false;
-		base.StartCoroutine(this.color6_action());
+		StartCoroutine(color6_action());
 	}
 
 	private IEnumerator color6_action()
@@ -283,7 +273,6 @@ public class script_8 : MonoBehaviour
 		yield return new WaitForSeconds(1f);
 		GameObject.Find("c6").AddComponent<ScaleBtnEffect>();
 		GameObject.Find("c6").AddComponent<Drag>();
-		yield break;
 	}
 
 	/// <summary>
@@ -296,12 +285,12 @@ public class script_8 : MonoBehaviour
 		GameObject.Find("cocos").GetComponent<tk2dButton>().enabled = false;
 		// The pulse effect added by the pour routine is removed; its tween is stopped and the
 		// scale reset next.
-		UnityEngine.Object.Destroy(GameObject.Find("cocos").GetComponent<ScaleBtnEffect>());
+		Destroy(GameObject.Find("cocos").GetComponent<ScaleBtnEffect>());
 		// Stopping the tweens and forcing the scale to 1 leaves the hidden button at its rest size
 		// instead of partway through a pulse.
 		iTween.Stop(GameObject.Find("cocos"));
 		GameObject.Find("cocos").transform.localScale = new Vector2(1f, 1f);
-		base.StartCoroutine(this.cocos_action());
+		StartCoroutine(cocos_action());
 	}
 
 	/// <summary>
@@ -323,7 +312,6 @@ public class script_8 : MonoBehaviour
 		yield return new WaitForSeconds(1f);
 		GameObject.Find("cocos1").AddComponent<ScaleBtnEffect>();
 		GameObject.Find("cocos1").AddComponent<Drag>();
-		yield break;
 	}
 
 	/// <summary>
@@ -333,7 +321,7 @@ public class script_8 : MonoBehaviour
 	/// </summary>
 	public void cocos1()
 	{
-		base.StartCoroutine(this.cocos1_action());
+		StartCoroutine(cocos1_action());
 	}
 
 	/// <summary>
@@ -399,7 +387,6 @@ public class script_8 : MonoBehaviour
 		GameObject.Find("indication_2").GetComponent<MeshRenderer>().enabled = true;
 		yield return new WaitForSeconds(0.3f);
 		GameObject.Find("un_button").GetComponent<tk2dButton>().enabled = true;
-		yield break;
 	}
 
 	/// <summary>
@@ -408,7 +395,7 @@ public class script_8 : MonoBehaviour
 	/// </summary>
 	public void c1()
 	{
-		base.StartCoroutine(this.c1_action());
+		StartCoroutine(c1_action());
 	}
 
 	/// <summary>
@@ -485,12 +472,11 @@ public class script_8 : MonoBehaviour
 		// stack a second effect.
 		GameObject.Find("cocos").AddComponent<ScaleBtnEffect>();
 		GameObject.Find("cocos").GetComponent<tk2dButton>().enabled = true;
-		yield break;
 	}
 
 	public void c2()
 	{
-		base.StartCoroutine(this.c2_action());
+		StartCoroutine(c2_action());
 	}
 
 	private IEnumerator c2_action()
@@ -556,12 +542,11 @@ public class script_8 : MonoBehaviour
 		yield return new WaitForSeconds(1f);
 		GameObject.Find("cocos").AddComponent<ScaleBtnEffect>();
 		GameObject.Find("cocos").GetComponent<tk2dButton>().enabled = true;
-		yield break;
 	}
 
 	public void c3()
 	{
-		base.StartCoroutine(this.c3_action());
+		StartCoroutine(c3_action());
 	}
 
 	private IEnumerator c3_action()
@@ -627,12 +612,11 @@ public class script_8 : MonoBehaviour
 		yield return new WaitForSeconds(1f);
 		GameObject.Find("cocos").AddComponent<ScaleBtnEffect>();
 		GameObject.Find("cocos").GetComponent<tk2dButton>().enabled = true;
-		yield break;
 	}
 
 	public void c4()
 	{
-		base.StartCoroutine(this.c4_action());
+		StartCoroutine(c4_action());
 	}
 
 	private IEnumerator c4_action()
@@ -698,12 +682,11 @@ public class script_8 : MonoBehaviour
 		yield return new WaitForSeconds(1f);
 		GameObject.Find("cocos").AddComponent<ScaleBtnEffect>();
 		GameObject.Find("cocos").GetComponent<tk2dButton>().enabled = true;
-		yield break;
 	}
 
 	public void c5()
 	{
-		base.StartCoroutine(this.c5_action());
+		StartCoroutine(c5_action());
 	}
 
 	private IEnumerator c5_action()
@@ -769,12 +752,11 @@ public class script_8 : MonoBehaviour
 		yield return new WaitForSeconds(1f);
 		GameObject.Find("cocos").AddComponent<ScaleBtnEffect>();
 		GameObject.Find("cocos").GetComponent<tk2dButton>().enabled = true;
-		yield break;
 	}
 
 	public void c6()
 	{
-		base.StartCoroutine(this.c6_action());
+		StartCoroutine(c6_action());
 	}
 
 	private IEnumerator c6_action()
@@ -840,7 +822,6 @@ public class script_8 : MonoBehaviour
 		yield return new WaitForSeconds(1f);
 		GameObject.Find("cocos").AddComponent<ScaleBtnEffect>();
 		GameObject.Find("cocos").GetComponent<tk2dButton>().enabled = true;
-		yield break;
 	}
 
 	/// <summary>
@@ -853,7 +834,7 @@ public class script_8 : MonoBehaviour
 		GameObject.Find("un_button").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("un_button").GetComponent<MeshRenderer>().enabled = false;
 		GameObject.Find("P_button").GetComponent<MeshRenderer>().enabled = true;
-		base.StartCoroutine(this.button_action());
+		StartCoroutine(button_action());
 	}
 
 	/// <summary>
@@ -867,8 +848,7 @@ public class script_8 : MonoBehaviour
 		yield return new WaitForSeconds(3f);
 		// This is started as its own coroutine rather than awaited, so button_action finishes at
 		// once while the celebration runs on by itself.
-		base.StartCoroutine(this.celebration());
-		yield break;
+		StartCoroutine(celebration());
 	}
 
 	/// <summary>
@@ -886,7 +866,6 @@ public class script_8 : MonoBehaviour
 		yield return new WaitForSeconds(0.3f);
 		GameObject.Find("next").GetComponent<tk2dButton>().enabled = true;
 		yield return new WaitForSeconds(0.3f);
-		yield break;
 	}
 
 	/// <summary>
