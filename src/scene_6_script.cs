@@ -29,7 +29,7 @@ public class scene_6_script : MonoBehaviour {
 	/// Cleared when the celebration starts so Update cannot start it again on later frames while
 	/// counter stays at 4.
 	/// </summary>
-	private bool flag = true;
+	private bool celebration_pending = true;
 	private Vector3 mousePosition;	
 	
 	/// <summary>
@@ -42,7 +42,7 @@ public class scene_6_script : MonoBehaviour {
 	private bool show_pipe_4 = true;
 	private bool show_pipe_5 = true;
 	
-	private bool stratDrawing = false;
+	private bool startDrawing = false;
 	
 	private float starttime;
 	private float elapsedtime;
@@ -63,7 +63,7 @@ public class scene_6_script : MonoBehaviour {
 		startFilling = false;
 		flagBtnPipe1 = false;
 		flagBtnPipe2 = false;
-		stratDrawing = false;
+		startDrawing = false;
 	}
 	
 	/// <summary>
@@ -243,9 +243,9 @@ public class scene_6_script : MonoBehaviour {
 		Debug.Log (counter);
 		
 		// counter can only reach 4 after pipes 2 to 5 each lit once.
-		if(counter == 4 && flag) {
+		if(counter == 4 && celebration_pending) {
 			
-			flag = false;
+			celebration_pending = false;
 			
 			StartCoroutine(celebration());
 		}

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 public class script_11 : MonoBehaviour {
 	int counter = 0;
-	bool flag=true;
+	bool slide_in_pending=true;
 	void Start () {
 		ShowAds.Instance.ShowChartboost();
 		// The chosen colour's name must match an object in the scene, or Find returns null and
@@ -116,9 +116,10 @@ public class script_11 : MonoBehaviour {
 	void Update () {
 
 		// Seven handlers each add one and disable their own button, so counter reaches exactly 7
-		// once every spot is placed; flag keeps the slide-in from restarting on later frames.
-		if (flag==true && counter == 7) {
-			flag=false;
+		// once every spot is placed; slide_in_pending keeps the slide-in from restarting on later
+		// frames.
+		if (slide_in_pending==true && counter == 7) {
+			slide_in_pending=false;
 			// Home and replay both move to the same height over half a second.
 			iTween.MoveTo ( GameObject.Find ("home"), 
 			               iTween.Hash (  "y",1.9624f, "time", .5f, "easetype",iTween.EaseType.easeInOutBack)

@@ -4,7 +4,7 @@ using System.Collections;
 public class script_6 : MonoBehaviour {
 
 	int counter = 0;
-	bool flag = true;
+	bool celebration_pending = true;
 	
 	// Use this for initialization
 	void Start () {
@@ -102,7 +102,7 @@ public class script_6 : MonoBehaviour {
 
 		// Cleared before the first yield so that the next Update, which still sees counter at 5,
 		// does not start this coroutine a second time.
-		flag = false;
+		celebration_pending = false;
 
 		yield return new WaitForSeconds(1);
 
@@ -134,7 +134,7 @@ public class script_6 : MonoBehaviour {
 	void Update () {
 		// counter goes up once per call to _1 through _5, and the celebration starts when it
 		// reaches exactly 5.
-		if (counter == 5 && flag) {
+		if (counter == 5 && celebration_pending) {
 			StartCoroutine(celebration());
 		}
 	}
