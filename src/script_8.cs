@@ -82,7 +82,7 @@ public class script_8 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Called when colour button 1 is pressed, presumably via the button's message target, since
+	/// Called when colour button 1 is pressed: the button's tk2dButton sends this message, since
 	/// nothing here calls it. All six colour buttons are disabled together, so only one colour can
 	/// be picked per run. color_2 to color_6 follow the same pattern with their own indices.
 	/// </summary>
@@ -315,9 +315,8 @@ public class script_8 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Public so it can be called from outside this class, presumably when cocos1 is dropped on the
-	/// mould. Each call starts a new independent coroutine, so two calls would run two overlapping
-	/// pour sequences.
+	/// Public so that Drag can call it when cocos1 is dropped on the mould. Each call starts a new
+	/// independent coroutine, so two calls would run two overlapping pour sequences.
 	/// </summary>
 	public void cocos1()
 	{
@@ -390,7 +389,7 @@ public class script_8 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Public pour entry for cup c1, presumably called when the cup is dropped on the mould. c2 to
+	/// Public pour entry for cup c1, called by Drag when the cup is dropped on the mould. c2 to
 	/// c6 are the same, using their own cup, particle system and layer.
 	/// </summary>
 	public void c1()
